@@ -23,6 +23,7 @@ namespace SYDENOR.Models.Interfaces
         string ProjectFolder { get; set; }
         string IGSFolder { get; set; }
         string GeosFolder { get; set; }
+        string Layout { get; set; }
 
     }
 }

@@ -1,3 +1,4 @@
+using Eto.Forms;
 using SYDENOR.UI.Controls.Other;
 using System.Collections.ObjectModel;
 

@@ -213,7 +213,7 @@ public class FolderPathsDTO : INotifyPropertyChanged
     /* ######### ################# ######### */
     private string SetOrDefault(string path)
     {
-        var exist = Directory.Exists(path);
+        var exist = Directory.Exists(GetPathAccordingToPlatform(path));
         if (exist)
         {
             return path;

@@ -53,5 +53,6 @@ public class MetadataDTO : IMetadata
     public string IGSFolder { get; set; }
     public string GeosFolder { get; set; }
     public string CodiFitxe { get; set; }
+    public string Layout { get; set; }
     #endregion
 }

@@ -1,5 +1,4 @@
 using Eto.Forms;
-using SYDENOR.UI.Converters;
 using SYDENOR.UI.Views;
 using System;
 

@@ -1,0 +1,47 @@
+// Stand-in for Rhino's document (RhinoCommon's Rhino.RhinoDoc). Rhino is a CAD host, neither served nor
+// rebuilt here: this holds only what SYDENOR calls, so that its code can run without Rhino.
+using System;
+using System.IO;
+using System.Linq;
+using Rhino.DocObjects;
+using Rhino.DocObjects.Tables;
+
+namespace Rhino
+{
+    public class RhinoDoc
+    {
+        public static RhinoDoc ActiveDoc { get; private set; }
+
+        public static event EventHandler<RhinoObjectEventArgs> AddRhinoObject;
+        public static event EventHandler<RhinoObjectEventArgs> DeleteRhinoObject;
+
+        public ObjectTable Objects { get; }
+        public InstanceDefinitionTable InstanceDefinitions { get; }
+        public StringTable Strings { get; } = new StringTable();
+
+        private RhinoDoc()
+        {
+            Objects = new ObjectTable(this);
+            InstanceDefinitions = new InstanceDefinitionTable(this);
+        }
+
+        /// <summary>
+        /// A new empty document, made the active one. The template is not read here.
+        /// </summary>
+        public static RhinoDoc Create(string modelTemplateFileName)
+        {
+            ActiveDoc = new RhinoDoc();
+            return ActiveDoc;
+        }
+
+        internal void OnAddRhinoObject(RhinoObject obj)
+        {
+            AddRhinoObject?.Invoke(this, new RhinoObjectEventArgs(obj));
+        }
+
+        internal void OnDeleteRhinoObject(RhinoObject obj)
+        {
+            DeleteRhinoObject?.Invoke(this, new RhinoObjectEventArgs(obj));
+        }
+    }
+}
