@@ -18,7 +18,7 @@ namespace SYDENOR.UI.Layouts
             Rows.Add(new DynamicRow{
                 new Eto.Forms.ImageView {Image = (Image)Eto.Drawing.Bitmap.FromResource("SYDENOR.UI.Images.SFlogo.png", typeof(HeaderDynamicLayout)).WithSize(52, 80)},
                 new Eto.Forms.ImageView {Image = (Image)Eto.Drawing.Bitmap.FromResource("SYDENOR.UI.Images.SFletras.png", typeof(HeaderDynamicLayout)).WithSize(161, 80)},
-                new VersionLabel("1.0.0.3")
+                new VersionLabel(BasicInfo.Version)
         });
         }
     }
