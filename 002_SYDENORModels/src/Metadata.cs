@@ -18,6 +18,8 @@ namespace SYDENOR.Models
             this.Dibuixat = dibuixat;
             this.FaseProj = faseProj;
             this.NomVitral = nomVitral;
+            this.FaseProjecte = faseProj;
+            this.NomVitrall = nomVitral;
             this.NProjecte = nProjecte;
             this.Planol = planol;
             this.TitolPlanol = titolPlanol;
@@ -41,7 +43,7 @@ namespace SYDENOR.Models
         public string NomVitral { get; }
         /// <summary>
         /// These are separate from FaseProj and NomVitral. IMetadata exposes these, and the
-        /// constructor leaves them null until they are assigned.
+        /// constructor fills them with the same values.
         /// </summary>
         public string FaseProjecte { get; set; }
         public string NomVitrall { get; set; }

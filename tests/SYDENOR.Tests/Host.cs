@@ -60,6 +60,14 @@ namespace SYDENOR.Tests
             return view.Children.OfType<T>().First(c => c.Text == text);
         }
 
+        /// <summary>
+        /// The control of the row captioned by the given label.
+        /// </summary>
+        public static T Field<T>(Container view, string caption) where T : Control
+        {
+            return view.Children.SkipWhile(c => !(c is Label label && label.Text == caption)).Skip(1).OfType<T>().First();
+        }
+
         public static string Click(Container view, string buttonText, params string[] input)
         {
             return Output(() => Find<Button>(view, buttonText).PerformClick(), input);

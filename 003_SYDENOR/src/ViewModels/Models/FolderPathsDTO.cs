@@ -242,7 +242,7 @@ public class FolderPathsDTO : INotifyPropertyChanged
             case Platform.Windows:
                 return path;
             default:
-                return path.Replace("\\", "/");
+                return path?.Replace("\\", "/");
         }
     }
 }

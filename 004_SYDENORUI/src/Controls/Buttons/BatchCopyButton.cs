@@ -44,13 +44,10 @@ namespace SYDENOR.UI.Controls.Buttons
             return alertMessage;
         }
 
-        /// <summary>
-        /// The text names the same Fitxes path as GenerateAlertMessageFitxes, not the layout path.
-        /// </summary>
         string GenerateAlertMessageLayout()
         {
             string alertMessage = "No s'han trobat les següents rutes a la carpeta arrel:\n";
-            alertMessage += "\n\t ..\\TREBALL\\DWG - Fitxes Rhino\\Fitxes";
+            alertMessage += "\n\t ..\\TREBALL\\DWG - Fitxes Rhino\\Layout";
             alertMessage += "\n\nFes clic al botó 'Crear Carpetes' si encara no ho has fet o revisa què pot estar passant.";
             return alertMessage;
         }
