@@ -1,8 +1,18 @@
 using Rhino;
+using Rhino.Commands;
+using Rhino.Display;
+using Rhino.DocObjects;
+using Rhino.FileIO;
+using Rhino.Input;
 using SYDENOR.Branding;
+using SYDENOR.Helpers;
+using SYDENOR.Models;
 using SYDENOR.Models.Interfaces;
 using SYDENOR.ViewModels.ViewModels;
+using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 
 namespace SYDENOR
 {
@@ -13,10 +23,20 @@ namespace SYDENOR
     {
         public static void Join(MainViewModel viewModel)
         {
+            var folders = viewModel.FolderPaths;
             viewModel.SaveRootPathTriggered += (sender, e) => RhinoDoc.ActiveDoc.Strings.SetString("rootPath", e.Data);
             viewModel.CreateFoldersTriggered += (sender, e) => CreateFolders(e.Data);
             viewModel.RefreshDocAndAuditTriggered += (sender, e) => viewModel.AuditFileVM.UpdateVariablesAndMessages(RhinoDoc.ActiveDoc);
             viewModel.ApplyMetadataTriggered += (sender, e) => ApplyMetadata(e.Metadata);
+            viewModel.ExportIGESTriggered += (sender, e) => ExportPieces(folders.IgesPath, Paths.IgesPath, ".igs");
+            viewModel.ExportGeosTriggered += (sender, e) => ExportPieces(folders.GeosPath, Paths.GeosPath, ".dwg");
+            viewModel.PrintTriggered += (sender, e) => Print(folders.PrintPath);
+            viewModel.BatchCopyTriggered += (sender, e) => BatchCopy(folders.LayoutPath, folders.FichasPath);
+            viewModel.CreateRandomFileTriggered += (sender, e) => CreateRandomFile(folders.Path);
+            viewModel.CalculateDistanceUsingNativeMethodTriggered += (sender, e) => CalculateDistance();
+            viewModel.RunGrasshopperTriggered += (sender, e) => RhinoApp.RunScript($"-_Grasshopper _Document _Open \"{Misc.GetLocalPath(e.Data)}\" _Enter", false);
+            viewModel.RunGHPlayerTriggered += (sender, e) => RunGrasshopperPlayer(e.Data);
+            viewModel.GetMaterialsTriggered += (sender, e) => RunGrasshopperPlayer(e.Data);
         }
 
         private static void CreateFolders(string root)
@@ -36,6 +56,97 @@ namespace SYDENOR
             {
                 RhinoDoc.ActiveDoc.Strings.SetString(field.Name, (string)field.GetValue(metadata));
             }
+        }
+
+        /// <summary>
+        /// A piece is a block instance of the document; its values are its attributes' user strings.
+        /// </summary>
+        private static IEnumerable<InstanceObject> GetPieces(RhinoDoc doc)
+        {
+            return doc.Objects.OfType<InstanceObject>();
+        }
+
+        /// <summary>
+        /// The panel's derived paths are empty when the folder is missing: says so on the command line.
+        /// </summary>
+        private static bool FolderExists(string folder, string relativePath)
+        {
+            if (string.IsNullOrEmpty(folder))
+            {
+                RhinoApp.WriteLine($"No s'ha trobat la ruta ..{relativePath} a la carpeta arrel. Fes clic al botó 'Crear Carpetes' si encara no ho has fet.");
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Each piece with a code is exported alone, to a file named by its code.
+        /// </summary>
+        private static void ExportPieces(string folder, string relativePath, string extension)
+        {
+            if (!FolderExists(folder, relativePath))
+            {
+                return;
+            }
+            var doc = RhinoDoc.ActiveDoc;
+            foreach (var piece in GetPieces(doc))
+            {
+                var codi = piece.Attributes.GetUserString(BlockKeys.Codi);
+                if (string.IsNullOrEmpty(codi))
+                {
+                    continue;
+                }
+                doc.Objects.UnselectAll();
+                doc.Objects.Select(piece.Id);
+                doc.ExportSelected(Path.Combine(folder, codi + extension));
+            }
+            doc.Objects.UnselectAll();
+        }
+
+        private static void Print(string folder)
+        {
+            foreach (var page in RhinoDoc.ActiveDoc.Views.GetPageViews())
+            {
+                var pdf = FilePdf.Create();
+                pdf.AddPage(new ViewCaptureSettings(page, 300));
+                pdf.Write(Path.Combine(folder, page.PageName + ".pdf"));
+            }
+        }
+
+        private static void BatchCopy(string layoutFolder, string fitxesFolder)
+        {
+            foreach (var file in Directory.GetFiles(layoutFolder))
+            {
+                File.Copy(file, Path.Combine(fitxesFolder, Path.GetFileName(file)), true);
+            }
+        }
+
+        private static void CreateRandomFile(string root)
+        {
+            if (string.IsNullOrEmpty(root))
+            {
+                RhinoApp.WriteLine("No hi ha cap carpeta arrel: tria-la amb el botó 'Seleccionar'.");
+                return;
+            }
+            var guid = Guid.NewGuid().ToString();
+            var path = Path.Combine(root, guid);
+            File.WriteAllText(path, guid);
+            RhinoApp.WriteLine(path);
+        }
+
+        private static void CalculateDistance()
+        {
+            if (RhinoGet.GetPoint("Primer punt", false, out var first) != Result.Success
+                || RhinoGet.GetPoint("Segon punt", false, out var second) != Result.Success)
+            {
+                return;
+            }
+            RhinoApp.WriteLine($"Distància: {first.DistanceTo(second)}");
+        }
+
+        private static void RunGrasshopperPlayer(string definition)
+        {
+            RhinoApp.RunScript($"-_GrasshopperPlayer \"{Misc.GetLocalPath(definition)}\" _Enter", false);
         }
     }
 }

@@ -18,6 +18,7 @@ namespace Rhino
         public ObjectTable Objects { get; }
         public InstanceDefinitionTable InstanceDefinitions { get; }
         public StringTable Strings { get; } = new StringTable();
+        public ViewTable Views { get; } = new ViewTable();
 
         private RhinoDoc()
         {
@@ -32,6 +33,15 @@ namespace Rhino
         {
             ActiveDoc = new RhinoDoc();
             return ActiveDoc;
+        }
+
+        /// <summary>
+        /// Stands in for Rhino's file writers (IGES, DWG): writes the ids of the selected objects, one a line.
+        /// </summary>
+        public bool ExportSelected(string filePath)
+        {
+            File.WriteAllLines(filePath, Objects.GetSelectedObjects().Select(o => o.Id.ToString()));
+            return true;
         }
 
         internal void OnAddRhinoObject(RhinoObject obj)
