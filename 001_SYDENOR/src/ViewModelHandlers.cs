@@ -1,8 +1,10 @@
+using ClosedXML.Excel;
 using Rhino;
 using Rhino.Commands;
 using Rhino.Display;
 using Rhino.DocObjects;
 using Rhino.FileIO;
+using Rhino.Geometry;
 using Rhino.Input;
 using SYDENOR.Branding;
 using SYDENOR.Helpers;
@@ -37,6 +39,21 @@ namespace SYDENOR
             viewModel.RunGrasshopperTriggered += (sender, e) => RhinoApp.RunScript($"-_Grasshopper _Document _Open \"{Misc.GetLocalPath(e.Data)}\" _Enter", false);
             viewModel.RunGHPlayerTriggered += (sender, e) => RunGrasshopperPlayer(e.Data);
             viewModel.GetMaterialsTriggered += (sender, e) => RunGrasshopperPlayer(e.Data);
+            viewModel.CreateExcelBBoxTriggered += (sender, e) => WriteExcel(folders.ExcelPath, "BBox.xlsx", (doc, piece) =>
+            {
+                int.TryParse(piece.Attributes.GetUserString(BlockKeys.Quantitat), out var quantitat);
+                var size = SizeInCentimetres(doc, piece);
+                return new BBoxElement(piece.Attributes.GetUserString(BlockKeys.Codi), quantitat, size[0], size[1], size[2],
+                    piece.Attributes.GetUserString(BlockKeys.SimCodi), piece.Attributes.GetUserString(BlockKeys.SimQuantitat));
+            });
+            viewModel.CreateExcelMaterialTriggered += (sender, e) => WriteExcel(folders.ExcelPath, "Material.xlsx", (doc, piece) =>
+            {
+                var size = SizeInCentimetres(doc, piece);
+                return new MatElement(piece.Attributes.GetUserString(BlockKeys.Codi), piece.Attributes.GetUserString(BlockKeys.Quantitat),
+                    piece.Attributes.GetUserString(BlockKeys.Material), size[0], size[1], size[2]);
+            });
+            viewModel.CreateExcelPlantillasTriggered += (sender, e) => WriteExcel(folders.ExcelPath, "Plantilles.xlsx", (doc, piece) =>
+                new Plantilla(piece.Attributes.GetUserString(BlockKeys.Codi), piece.InstanceDefinition.Name, AreaInSquareCentimetres(doc, piece.InstanceDefinition)));
         }
 
         private static void CreateFolders(string root)
@@ -142,6 +159,43 @@ namespace SYDENOR
                 return;
             }
             RhinoApp.WriteLine($"Distància: {first.DistanceTo(second)}");
+        }
+
+        /// <summary>
+        /// One workbook in the folder, holding one table with a row per piece.
+        /// </summary>
+        private static void WriteExcel<T>(string folder, string fileName, Func<RhinoDoc, InstanceObject, T> row)
+        {
+            if (!FolderExists(folder, Paths.ExcelPath))
+            {
+                return;
+            }
+            var doc = RhinoDoc.ActiveDoc;
+            using (var workbook = new XLWorkbook())
+            {
+                workbook.AddWorksheet(Path.GetFileNameWithoutExtension(fileName)).FirstCell().InsertTable(GetPieces(doc).Select(piece => row(doc, piece)).ToList());
+                workbook.SaveAs(Path.Combine(folder, fileName));
+            }
+        }
+
+        /// <summary>
+        /// The piece's box along X, Y and Z, in centimetres.
+        /// </summary>
+        private static double[] SizeInCentimetres(RhinoDoc doc, InstanceObject piece)
+        {
+            var box = piece.Geometry.GetBoundingBox(true);
+            var scale = RhinoMath.UnitScale(doc.ModelUnitSystem, UnitSystem.Centimeters);
+            return new[] { (box.Max.X - box.Min.X) * scale, (box.Max.Y - box.Min.Y) * scale, (box.Max.Z - box.Min.Z) * scale };
+        }
+
+        /// <summary>
+        /// The area enclosed by the definition's closed curves, in square centimetres.
+        /// </summary>
+        private static double AreaInSquareCentimetres(RhinoDoc doc, InstanceDefinition definition)
+        {
+            var scale = RhinoMath.UnitScale(doc.ModelUnitSystem, UnitSystem.Centimeters);
+            return definition.GetObjects().Select(o => o.Geometry as Curve).Where(c => c != null && c.IsClosed)
+                .Sum(c => AreaMassProperties.Compute(c).Area) * scale * scale;
         }
 
         private static void RunGrasshopperPlayer(string definition)

@@ -8,6 +8,29 @@ using Rhino.DocObjects.Tables;
 
 namespace Rhino
 {
+    public enum UnitSystem
+    {
+        Millimeters = 2,
+        Centimeters = 3,
+        Meters = 4,
+    }
+
+    public static class RhinoMath
+    {
+        /// <summary>
+        /// The factor that turns lengths in one unit system into another.
+        /// </summary>
+        public static double UnitScale(UnitSystem from, UnitSystem to)
+        {
+            return Metres(from) / Metres(to);
+        }
+
+        private static double Metres(UnitSystem unit)
+        {
+            return unit == UnitSystem.Millimeters ? 0.001 : unit == UnitSystem.Centimeters ? 0.01 : 1;
+        }
+    }
+
     public class RhinoDoc
     {
         public static RhinoDoc ActiveDoc { get; private set; }
@@ -19,6 +42,7 @@ namespace Rhino
         public InstanceDefinitionTable InstanceDefinitions { get; }
         public StringTable Strings { get; } = new StringTable();
         public ViewTable Views { get; } = new ViewTable();
+        public UnitSystem ModelUnitSystem { get; set; } = UnitSystem.Millimeters;
 
         private RhinoDoc()
         {
