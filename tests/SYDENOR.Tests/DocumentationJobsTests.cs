@@ -16,9 +16,7 @@ namespace SYDENOR.Tests
         /// </summary>
         private static (MainView, string) OpenProject()
         {
-            var view = Host.OpenPanel();
-            var root = Path.Combine(Path.GetTempPath(), "sydenor-" + Guid.NewGuid());
-            Host.Click(view, "Crear Carpetes", root);
+            var (view, root) = Host.OpenProject();
             var doc = RhinoDoc.ActiveDoc;
             var definition = Pieces.AddDefinition(doc, "Peça", 10, 20);
             Pieces.Add(doc, definition, new Dictionary<string, string> { ["Codi"] = "A1", ["Quantitat"] = "3", ["Material"] = "Vidre blau", ["SimCodi"] = "A1s", ["SimQuantitat"] = "1" });

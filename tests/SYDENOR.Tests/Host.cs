@@ -34,6 +34,24 @@ namespace SYDENOR.Tests
             return view;
         }
 
+        public static string NewFolder()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), "sydenor-" + Guid.NewGuid());
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+
+        /// <summary>
+        /// The panel, behind the licence check, on a new project root whose tree Crear Carpetes made.
+        /// </summary>
+        public static (MainView, string) OpenProject()
+        {
+            var view = OpenPanel();
+            var root = NewFolder();
+            Click(view, "Crear Carpetes", root);
+            return (view, root);
+        }
+
         /// <summary>
         /// What the action writes to standard output, with the given lines as standard input.
         /// </summary>

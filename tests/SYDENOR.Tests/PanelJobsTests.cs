@@ -13,18 +13,11 @@ namespace SYDENOR.Tests
 {
     public class PanelJobsTests
     {
-        private static string NewFolder()
-        {
-            var folder = Path.Combine(Path.GetTempPath(), "sydenor-" + Guid.NewGuid());
-            Directory.CreateDirectory(folder);
-            return folder;
-        }
-
         [Fact]
         public void SeleccionarSetsAndSavesTheRootAndWarnsOfTheMissingTree()
         {
             var view = Host.OpenPanel();
-            var root = NewFolder();
+            var root = Host.NewFolder();
 
             var output = Host.Click(view, "Seleccionar", root);
 
@@ -44,7 +37,7 @@ namespace SYDENOR.Tests
         public void CrearCarpetesCreatesTheTreeUnderTheSavedRootAndTheLabelsShowIt()
         {
             var view = Host.OpenPanel();
-            var root = NewFolder();
+            var root = Host.NewFolder();
             Host.Click(view, "Seleccionar", root);
 
             var output = Host.Click(view, "Crear Carpetes");
@@ -61,7 +54,7 @@ namespace SYDENOR.Tests
         public void CrearCarpetesWithNoRootAsksForTheFolder()
         {
             var view = Host.OpenPanel();
-            var root = NewFolder();
+            var root = Host.NewFolder();
 
             Host.Click(view, "Crear Carpetes", root);
 
@@ -85,7 +78,7 @@ namespace SYDENOR.Tests
         public void CrearFitxesWithoutTheLayoutFolderNamesIt()
         {
             var view = Host.OpenPanel();
-            var root = NewFolder();
+            var root = Host.NewFolder();
             Directory.CreateDirectory(root + "/TREBALL/DWG - Fitxes Rhino/Fitxes");
             Host.Click(view, "Seleccionar", root);
 
@@ -99,7 +92,7 @@ namespace SYDENOR.Tests
         public void MostrarCarpetaArrelCopiesTheRootAndShowsIt()
         {
             var view = Host.OpenPanel();
-            var root = NewFolder();
+            var root = Host.NewFolder();
             Host.Click(view, "Seleccionar", root);
 
             var output = Host.Click(view, "Mostrar Carpeta Arrel");
