@@ -64,14 +64,15 @@ namespace Rhino.DocObjects
         private readonly RhinoObject[] objects;
 
         public string Name { get; }
-        public string Description { get; }
         public int Index { get; }
-        public bool IsDeleted { get; internal set; }
+        /// <summary>
+        /// No definition is deleted here.
+        /// </summary>
+        public bool IsDeleted { get; }
 
-        internal InstanceDefinition(string name, string description, int index, IEnumerable<GeometryBase> geometry)
+        internal InstanceDefinition(string name, int index, IEnumerable<GeometryBase> geometry)
         {
             Name = name;
-            Description = description;
             Index = index;
             objects = geometry.Select(g => new RhinoObject(g)).ToArray();
         }
@@ -85,7 +86,6 @@ namespace Rhino.DocObjects
     public class RhinoObjectEventArgs : EventArgs
     {
         public RhinoObject TheObject { get; }
-        public Guid ObjectId => TheObject.Id;
 
         internal RhinoObjectEventArgs(RhinoObject obj)
         {
@@ -109,7 +109,7 @@ namespace Rhino.DocObjects.Tables
         public Guid AddInstanceObject(int instanceDefinitionIndex, Transform instanceXform, ObjectAttributes attributes)
         {
             var definition = document.InstanceDefinitions[instanceDefinitionIndex];
-            if (definition == null || definition.IsDeleted)
+            if (definition == null)
             {
                 return Guid.Empty;
             }
@@ -174,10 +174,6 @@ namespace Rhino.DocObjects.Tables
     {
         private readonly List<InstanceDefinition> definitions = new List<InstanceDefinition>();
 
-        internal InstanceDefinitionTable(RhinoDoc document)
-        {
-        }
-
         public InstanceDefinition this[int index] => index >= 0 && index < definitions.Count ? definitions[index] : null;
 
         /// <summary>
@@ -185,11 +181,11 @@ namespace Rhino.DocObjects.Tables
         /// </summary>
         public int Add(string name, string description, Point3d basePoint, IEnumerable<GeometryBase> geometry)
         {
-            if (string.IsNullOrEmpty(name) || definitions.Any(d => !d.IsDeleted && d.Name == name))
+            if (string.IsNullOrEmpty(name) || definitions.Any(d => d.Name == name))
             {
                 return -1;
             }
-            definitions.Add(new InstanceDefinition(name, description, definitions.Count, geometry));
+            definitions.Add(new InstanceDefinition(name, definitions.Count, geometry));
             return definitions.Count - 1;
         }
 

@@ -1,4 +1,4 @@
-// Stand-in for Rhino's document (RhinoCommon's Rhino.RhinoDoc). Rhino is a CAD host, neither served nor
+// Stand-in for Rhino's document and units (RhinoCommon's Rhino.RhinoDoc, UnitSystem and RhinoMath). Rhino is a CAD host, neither served nor
 // rebuilt here: this holds only what SYDENOR calls, so that its code can run without Rhino.
 using System;
 using System.IO;
@@ -47,7 +47,7 @@ namespace Rhino
         private RhinoDoc()
         {
             Objects = new ObjectTable(this);
-            InstanceDefinitions = new InstanceDefinitionTable(this);
+            InstanceDefinitions = new InstanceDefinitionTable();
         }
 
         /// <summary>
