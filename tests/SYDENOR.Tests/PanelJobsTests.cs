@@ -7,6 +7,7 @@ using Rhino.DocObjects;
 using Rhino.Geometry;
 using SYDENOR.Branding;
 using SYDENOR.UI.Views;
+using SYDENOR.ViewModels.Models;
 using Xunit;
 
 namespace SYDENOR.Tests
@@ -145,6 +146,11 @@ namespace SYDENOR.Tests
             Assert.Equal(BasicInfo.DibuixatOptions[2], strings.GetValue("Dibuixat"));
             Assert.Equal(BasicInfo.ArquitecteList[3], strings.GetValue("Arquitecte"));
             Assert.Equal(DateTime.Today.ToString("d"), strings.GetValue("Data"));
+
+            view.Context.ApplyMetadata(new MetadataDTO("A", "P", "CP", "C", "D", "Disseny", "Rosassa nord", "1", "2", "T", "Tr", "Ar", "VT", "F"));
+
+            Assert.Equal("Disseny", strings.GetValue("FaseProjecte"));
+            Assert.Equal("Rosassa nord", strings.GetValue("NomVitrall"));
         }
     }
 }

@@ -21,6 +21,8 @@ public class MetadataDTO : IMetadata
         Dibuixat = dibuixat;
         FaseProj = faseProj;
         NomVitral = nomVitral;
+        FaseProjecte = faseProj;
+        NomVitrall = nomVitral;
         NProjecte = nProjecte;
         Planol = planol;
         TitolPlanol = titolPlanol;
