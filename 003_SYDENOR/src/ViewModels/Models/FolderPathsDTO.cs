@@ -122,6 +122,10 @@ public class FolderPathsDTO : INotifyPropertyChanged
             {
                 DisplayGeosPath = displayPath + Paths.GeosPath;
             }
+            else
+            {
+                DisplayGeosPath = null;
+            }
             NotifyPropertyChanged(nameof(GeosPath));
         }
     }
@@ -134,6 +138,10 @@ public class FolderPathsDTO : INotifyPropertyChanged
             if (layoutPath != string.Empty)
             {
                 DisplayLayoutPath = displayPath + Paths.LayoutPath;
+            }
+            else
+            {
+                DisplayLayoutPath = null;
             }
             NotifyPropertyChanged(nameof(LayoutPath));
         }
@@ -157,6 +165,10 @@ public class FolderPathsDTO : INotifyPropertyChanged
             {
                 DisplayIgesPath = displayPath + Paths.IgesPath;
             }
+            else
+            {
+                DisplayIgesPath = null;
+            }
             NotifyPropertyChanged(nameof(IgesPath));
         }
     }
@@ -169,6 +181,10 @@ public class FolderPathsDTO : INotifyPropertyChanged
             if (printPath != string.Empty)
             {
                 DisplayPrintPath = displayPath + Paths.PrintPath;
+            }
+            else
+            {
+                DisplayPrintPath = null;
             }
             NotifyPropertyChanged(nameof(PrintPath));
         }
@@ -183,6 +199,10 @@ public class FolderPathsDTO : INotifyPropertyChanged
             {
                 DisplayExcelPath = displayPath + Paths.ExcelPath;
             }
+            else
+            {
+                DisplayExcelPath = null;
+            }
             NotifyPropertyChanged(nameof(ExcelPath));
         }
     }
@@ -195,6 +215,10 @@ public class FolderPathsDTO : INotifyPropertyChanged
             if (materialPath != string.Empty)
             {
                 DisplayMaterialPath = displayPath + Paths.MaterialPath;
+            }
+            else
+            {
+                DisplayMaterialPath = null;
             }
             NotifyPropertyChanged(nameof(MaterialPath));
         }
