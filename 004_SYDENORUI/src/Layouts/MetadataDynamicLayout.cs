@@ -46,7 +46,7 @@ namespace SYDENOR.UI.Layouts
             // The property is bound by name as a string, so renaming Arquitecte on the DTO will
             // not give a compile error. The dropdown also sets the value itself on a change of
             // selection.
-            dropdown.Bind<string>(dropdown.SelectedKey, MainView.Instance.MetadataDTO, "Arquitecte");
+            dropdown.Bind<string>(nameof(dropdown.SelectedKey), MainView.Instance.MetadataDTO, "Arquitecte");
             return dropdown;
         }
 
@@ -62,7 +62,7 @@ namespace SYDENOR.UI.Layouts
         {
             var dropdown = new DibuixatDropdown(MainView.Instance);
             // Bound by the name "Dibuixat", which must match the DTO property name exactly.
-            dropdown.Bind<string>(dropdown.SelectedKey, MainView.Instance.MetadataDTO, "Dibuixat");
+            dropdown.Bind<string>(nameof(dropdown.SelectedKey), MainView.Instance.MetadataDTO, "Dibuixat");
             return dropdown;
         }
         
