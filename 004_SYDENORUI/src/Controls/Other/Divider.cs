@@ -56,11 +56,9 @@ namespace SYDENOR.UI.Controls.Other
         {
             base.OnPaint(e);
 
-            // The vertical branch uses pointF.Y for its x position; for the default square size
-            // both halves are equal.
             PointF pointF = new PointF(Size / 2);
 
-            e.Graphics.FillRectangle(Color, Orientation == Orientation.Horizontal ? new RectangleF(0, pointF.Y, ClientSize.Width, 1) : new RectangleF(pointF.Y, 0, 1, ClientSize.Height));
+            e.Graphics.FillRectangle(Color, Orientation == Orientation.Horizontal ? new RectangleF(0, pointF.Y, ClientSize.Width, 1) : new RectangleF(pointF.X, 0, 1, ClientSize.Height));
         }
     }
 }
