@@ -41,11 +41,9 @@ namespace SYDENOR.UI.Views
             Instance = this;
             Context = new MainViewModel(doc);
 
-            // Reads the active document rather than the doc parameter, so the stored root path
-            // comes from whichever document is active.
-            if (RhinoDoc.ActiveDoc.Strings.GetValue("rootPath") != null)
+            if (doc.Strings.GetValue("rootPath") != null)
             {
-                Context.FolderPaths.Path = RhinoDoc.ActiveDoc.Strings.GetValue("rootPath");
+                Context.FolderPaths.Path = doc.Strings.GetValue("rootPath");
             }
 
             Border = BorderType.None;
