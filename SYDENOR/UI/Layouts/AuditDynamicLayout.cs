@@ -26,7 +26,7 @@ namespace SYDENOR.UI.Layouts
                 new DynamicRow
                 {
                     new NomLabel("Instàncies", 100),
-                    IntancesInFile()
+                    InstancesInFile()
                 },
                 new DynamicRow
                 {
@@ -53,7 +53,7 @@ namespace SYDENOR.UI.Layouts
             return label;
         }
 
-        public Label IntancesInFile()
+        public Label InstancesInFile()
         {
             var label = CreateBaseLabel();
             label.TextBinding.Bind(MainView.Instance.Context.AuditFileVM, a => a.InstancesMsg, DualBindingMode.TwoWay);

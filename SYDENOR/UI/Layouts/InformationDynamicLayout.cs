@@ -141,10 +141,10 @@ namespace SYDENOR.UI.Layouts
         {
             // The label is bound to the display property, not the raw path, so what is shown may
             // differ from IgesPath.
-            var textBox = CreateBaseLabel();
-            textBox.TextBinding.Bind(MainView.Instance.Context.FolderPaths, m => m.DisplayIgesPath);
+            var label = CreateBaseLabel();
+            label.TextBinding.Bind(MainView.Instance.Context.FolderPaths, m => m.DisplayIgesPath);
 
-            return textBox;
+            return label;
         }
 
         /// <summary>
@@ -153,10 +153,10 @@ namespace SYDENOR.UI.Layouts
         /// <returns></returns>
         public Label GeosPathLabel()
         {
-            var textBox = CreateBaseLabel();
-            textBox.TextBinding.Bind(MainView.Instance.Context.FolderPaths, m => m.DisplayGeosPath);
+            var label = CreateBaseLabel();
+            label.TextBinding.Bind(MainView.Instance.Context.FolderPaths, m => m.DisplayGeosPath);
 
-            return textBox;
+            return label;
         }
 
         /// <summary>
@@ -165,10 +165,10 @@ namespace SYDENOR.UI.Layouts
         /// <returns></returns>
         public Label PrintPathLabel()
         {
-            var textBox = CreateBaseLabel();
-            textBox.TextBinding.Bind(MainView.Instance.Context.FolderPaths, m => m.DisplayPrintPath);
+            var label = CreateBaseLabel();
+            label.TextBinding.Bind(MainView.Instance.Context.FolderPaths, m => m.DisplayPrintPath);
 
-            return textBox;
+            return label;
         }
 
         /// <summary>
@@ -177,10 +177,10 @@ namespace SYDENOR.UI.Layouts
         /// <returns></returns>
         public Label ExcelPathLabel()
         {
-            var textBox = CreateBaseLabel();
-            textBox.TextBinding.Bind(MainView.Instance.Context.FolderPaths, m => m.DisplayExcelPath);
+            var label = CreateBaseLabel();
+            label.TextBinding.Bind(MainView.Instance.Context.FolderPaths, m => m.DisplayExcelPath);
 
-            return textBox;
+            return label;
         }
 
         /// <summary>
@@ -189,10 +189,10 @@ namespace SYDENOR.UI.Layouts
         /// <returns></returns>
         public Label MaterialPathLabel()
         {
-            var textBox = CreateBaseLabel();
-            textBox.TextBinding.Bind(MainView.Instance.Context.FolderPaths, m => m.DisplayMaterialPath);
+            var label = CreateBaseLabel();
+            label.TextBinding.Bind(MainView.Instance.Context.FolderPaths, m => m.DisplayMaterialPath);
 
-            return textBox;
+            return label;
         }
 
         public CheckBox CreateCheckBox()

@@ -56,9 +56,9 @@ namespace SYDENOR.UI.Controls.Other
         {
             base.OnPaint(e);
 
-            PointF pointF = new PointF(Size / 2);
+            PointF middle = new PointF(Size / 2);
 
-            e.Graphics.FillRectangle(Color, Orientation == Orientation.Horizontal ? new RectangleF(0, pointF.Y, ClientSize.Width, 1) : new RectangleF(pointF.X, 0, 1, ClientSize.Height));
+            e.Graphics.FillRectangle(Color, Orientation == Orientation.Horizontal ? new RectangleF(0, middle.Y, ClientSize.Width, 1) : new RectangleF(middle.X, 0, 1, ClientSize.Height));
         }
     }
 }
