@@ -20,7 +20,7 @@ namespace SYDENOR.UI.Layouts
         /// </summary>
         public Label CreateBaseLabel()
         {
-            var label = new Label
+            return new Label
             {
                 VerticalAlignment = VerticalAlignment.Center,
                 TextAlignment = TextAlignment.Left,
@@ -28,9 +28,6 @@ namespace SYDENOR.UI.Layouts
                 Wrap = WrapMode.Word,
                 Text = "This is a default text"
             };
-
-
-            return label;
         }
     }
 }

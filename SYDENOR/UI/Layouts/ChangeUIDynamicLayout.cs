@@ -34,10 +34,7 @@ namespace SYDENOR.UI.Layouts
         }
         private Eto.Forms.Button ChangeUIButton()
         {
-            var dropDown = new ChangeUIButton(MainView.Instance);
-
-
-            return dropDown;
+            return new ChangeUIButton(MainView.Instance);
         }
     }
 }

@@ -16,8 +16,8 @@ namespace SYDENOR.UI.Layouts
             // The images are embedded resources, so a renamed resource path fails at run time
             // rather than at compile time.
             Rows.Add(new DynamicRow{
-                new Eto.Forms.ImageView {Image = (Image)Eto.Drawing.Bitmap.FromResource("SYDENOR.UI.Images.SFlogo.png", typeof(HeaderDynamicLayout)).WithSize(52, 80)},
-                new Eto.Forms.ImageView {Image = (Image)Eto.Drawing.Bitmap.FromResource("SYDENOR.UI.Images.SFletras.png", typeof(HeaderDynamicLayout)).WithSize(161, 80)},
+                new Eto.Forms.ImageView {Image = Eto.Drawing.Bitmap.FromResource("SYDENOR.UI.Images.SFlogo.png", typeof(HeaderDynamicLayout)).WithSize(52, 80)},
+                new Eto.Forms.ImageView {Image = Eto.Drawing.Bitmap.FromResource("SYDENOR.UI.Images.SFletras.png", typeof(HeaderDynamicLayout)).WithSize(161, 80)},
                 new VersionLabel(BasicInfo.Version)
         });
         }

@@ -1,6 +1,5 @@
 using Eto.Forms;
 using SYDENOR.UI.Controls.Other;
-using System.Collections.ObjectModel;
 
 namespace SYDENOR.UI.Layouts
 {
@@ -11,12 +10,9 @@ namespace SYDENOR.UI.Layouts
         /// </summary>
         public SeparatorDynamicLayout(string label)
         {
-            // Rows is a live collection, so adding to this alias changes the layout itself.
-            Collection<DynamicRow> rows = Rows;
-
             DynamicRow header = new DynamicRow();
             header.Add(new Separator(label));
-            rows.Add(header);
+            Rows.Add(header);
         }
     }
 }

@@ -237,8 +237,7 @@ public class FolderPathsDTO : INotifyPropertyChanged
     /* ######### ################# ######### */
     private string SetOrDefault(string path)
     {
-        var exist = Directory.Exists(GetPathAccordingToPlatform(path));
-        if (exist)
+        if (Directory.Exists(GetPathAccordingToPlatform(path)))
         {
             return path;
         }

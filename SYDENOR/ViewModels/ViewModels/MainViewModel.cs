@@ -223,11 +223,10 @@ public class MainViewModel
 
     private IMetadata ParseMetadataDTO(IMetadata metadata)
     {
-        IMetadata md = new Metadata(metadata.CodiArxiu,
+        return new Metadata(metadata.CodiArxiu,
                                    metadata.CodiPdf, metadata.CodiProduccio, metadata.Colaborador,
                                    metadata.Dibuixat, metadata.FaseProjecte, metadata.NomVitrall,
                                    metadata.NProjecte, metadata.Planol, metadata.TitolPlanol,
                                    metadata.Tram, metadata.Arquitecte, metadata.Prefix, metadata.CodiFitxe);
-        return md;
     }
 }

@@ -19,15 +19,13 @@ namespace SYDENOR.UI.Controls.Buttons
         /// </summary>
         protected override void OnClick(EventArgs e)
         {
-            var folderExists = Directory.Exists(_parent.Context.FolderPaths.FichasPath);
-            if (!folderExists)
+            if (!Directory.Exists(_parent.Context.FolderPaths.FichasPath))
             {
                 MessageBox.Show(GenerateAlertMessageFitxes(), MessageBoxType.Warning);
                 return;
             }
 
-            var layoutFolderExists = Directory.Exists(_parent.Context.FolderPaths.LayoutPath);
-            if (!layoutFolderExists)
+            if (!Directory.Exists(_parent.Context.FolderPaths.LayoutPath))
             {
                 MessageBox.Show(GenerateAlertMessageLayout(), MessageBoxType.Warning);
                 return;

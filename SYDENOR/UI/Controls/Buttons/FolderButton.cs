@@ -30,8 +30,7 @@ namespace SYDENOR.UI.Controls.Buttons
 
                 if (result == DialogResult.Ok)
                 {
-                    string selectedPath = dialog.Directory;
-                    _parent.Context.CreateFolders(selectedPath);
+                    _parent.Context.CreateFolders(dialog.Directory);
                 }
             }
         }
