@@ -8,8 +8,7 @@ namespace SYDENOR.Branding
     public static class Colors
     {
         /// <summary>
-        /// Alpha comes first in FromArgb, so this is fully opaque mid grey (80 alpha?) — argument
-        /// order is alpha, red, green, blue.
+        /// Opaque dark grey: Eto's FromArgb takes red, green and blue, then alpha.
         /// </summary>
         public static Color ReadOnlyLabels { get; set; } = Color.FromArgb(80, 80, 80, 255);
     }

@@ -7,7 +7,7 @@ using System.Collections.Generic;
 namespace SYDENOR.UI.Layouts
 {
     /// <summary>
-    /// Each button runs a visual-programming definition resolved from the branding file table.
+    /// Each button runs a Grasshopper definition resolved from the branding file table.
     /// </summary>
     public class GrasshopperDynamicLayout : BaseDynamicLayout
     {
