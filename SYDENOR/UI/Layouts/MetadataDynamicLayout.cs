@@ -39,7 +39,7 @@ namespace SYDENOR.UI.Layouts
         }
 
         //FIELDS
-        //Dropdows
+        //Dropdowns
         private DropDown ArquitecteBinding()
         {
             var dropdown = new ArquitecteDropdown(MainView.Instance);
