@@ -1,4 +1,3 @@
-using Eto.Drawing;
 using Eto.Forms;
 using SYDENOR.Branding;
 using SYDENOR.UI.Controls.Buttons;
